@@ -6,7 +6,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Zendera.Priveria.Raex.Core;
-using Dotnetarium.Analyzers;
+using SecurityCodeScan.Analyzers;
 using Microsoft.CodeAnalysis;
 using Microsoft.CodeAnalysis.Diagnostics;
 

@@ -185,7 +185,7 @@ namespace Zendera.Priveria.Raex.Analyzer.SonarLint
                 // Symbolic Execution performs constant propagation and value assumptions.
                 // What we do here is to find the innermost member declaration of the node (e.g. a method) and analyze all expression in it, including lambdas and local methods.
                 // If there is no such member, the whole file is analyzed.
-                var containingMember = node.AncestorsAndSelf()
+                SyntaxNode? containingMember = node.AncestorsAndSelf()
                     .OfType<MemberDeclarationSyntax>()
                     .FirstOrDefault();
                 containingMember ??= node.SyntaxTree.GetRoot();

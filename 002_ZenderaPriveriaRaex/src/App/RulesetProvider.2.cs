@@ -1,9 +1,0 @@
-using CommandLine;
-
-namespace Zendera.Priveria.Raex.App
-{
-    internal interface RulesetProvider
-    {
-        Core.AnalyzerRuleset Ruleset { get; }
-    }
-}

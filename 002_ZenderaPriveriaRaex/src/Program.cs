@@ -1,0 +1,1 @@
+return new Zendera.Priveria.Raex.App.App().Run(args);
