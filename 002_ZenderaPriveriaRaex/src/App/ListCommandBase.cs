@@ -73,6 +73,7 @@ namespace Zendera.Priveria.Raex.App
                 ShouldQuote = _ => false,
             });
             csvWriter.Context.TypeConverterCache.AddConverter<LocalizableString>(new LocalizableStringConverter());
+            csvWriter.Context.TypeConverterCache.AddConverter<Location>(new LocalizableStringConverter()); // a Location's members recurse without end
 
             var type = typeof(T);
 
