@@ -66,5 +66,6 @@ public class CoreTests
         Assert.True(comparator.Equals(reference, Reference("b", "system.web.DLL")));
         Assert.False(comparator.Equals(reference, Reference("a", "System.Web.Mvc.dll")));
         Assert.Equal(comparator.GetHashCode(reference), comparator.GetHashCode(Reference("b", "System.Web.dll")));
+        Assert.Single(new[] { reference, Reference("b", "system.web.DLL") }.Distinct(comparator));
     }
 }

@@ -26,7 +26,8 @@ namespace Zendera.Priveria.Raex.App
 
         /// <summary>
         /// Expansion recurses: a folder yields every .cs file below it, and each line of an .lst
-        /// file is trimmed and expanded again, so a list may name folders or further lists.
+        /// file is trimmed and expanded again, so a list may name folders or further lists; blank
+        /// lines are skipped.
         /// </summary>
         private IEnumerable<string> GetSourceFiles(string file)
         {
@@ -43,6 +44,7 @@ namespace Zendera.Priveria.Raex.App
             if (file.EndsWith(".lst", StringComparison.InvariantCultureIgnoreCase))
             {
                 return File.ReadAllLines(file)
+                    .Where(line => !string.IsNullOrWhiteSpace(line))
                     .SelectMany(line => GetSourceFiles(line.Trim()));
             }
             

@@ -1,7 +1,7 @@
 /*
  * Treats two metadata references as equal when the last path segments of their Display strings
  * match, ignoring case, so references to the same file name in different folders count as one;
- * GetHashCode hashes that same segment.
+ * GetHashCode hashes that same segment, also ignoring case.
  */
 using Microsoft.CodeAnalysis;
 
@@ -36,6 +36,7 @@ internal class SimilarReferenceComparator : IEqualityComparer<MetadataReference>
 
     public int GetHashCode(MetadataReference obj)
     {
-        return getFileName(obj.Display)?.GetHashCode() ?? 0;
+        string? fileName = getFileName(obj.Display);
+        return fileName == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(fileName);
     }
 }
