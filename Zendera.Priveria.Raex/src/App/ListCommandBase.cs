@@ -25,7 +25,7 @@ namespace Zendera.Priveria.Raex.App
         {
             var result = List(raex);
 
-            using var output = GetOuput(app);
+            using var output = GetOutput(app);
             var format = Format ?? DefaultFormat;
             
             switch (format)
@@ -49,7 +49,7 @@ namespace Zendera.Priveria.Raex.App
         /// <summary>
         /// A writer that will either open a file specified by the user or will return stdout
         /// </summary>
-        private TextWriter GetOuput(App app)
+        private TextWriter GetOutput(App app)
         {
             if (OutputFile != null)
             {
