@@ -81,7 +81,7 @@ namespace Zendera.Priveria.Raex.Analyzer.SonarLint
             .Concat(new[]
             {
                 // RedundantBooleanLiteral, when the operand is located in an equality comparison or a conditional expression
-                "S1125",
+                RedundantBooleanLiteralRule,
             }));
 
         /// <summary>
@@ -345,8 +345,7 @@ namespace Zendera.Priveria.Raex.Analyzer.SonarLint
             // event symbol; fields, constructors, operators and a null symbol fail the checks
             // below and return false.
             var symbol = GetDeclaredSymbol(member, semanticModel);
-            var isMethodMayOverrideSymbol = symbol is IMethodSymbol { MethodKind: MethodKind.Ordinary };
-            var mayOverrideSymbol = isMethodMayOverrideSymbol
+            var mayOverrideSymbol = symbol is IMethodSymbol { MethodKind: MethodKind.Ordinary }
                                     || symbol is IPropertySymbol or IEventSymbol;
             if (!mayOverrideSymbol)
             {
