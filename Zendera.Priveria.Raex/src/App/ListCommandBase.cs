@@ -77,7 +77,7 @@ namespace Zendera.Priveria.Raex.App
 
             var type = typeof(T);
 
-            var items = result as IEnumerable;
+            IEnumerable items = result;
             if (type.IsPrimitive || type == typeof(string))
             {
                 items = result.Select(AsWrappedValue).ToList();

@@ -20,7 +20,7 @@ internal class ReferenceCollector
         var platformDirectory = Path.GetDirectoryName(typeof(object).Assembly.Location)!;
         return Directory.GetFiles(platformDirectory, "*.dll")
             .Order(StringComparer.Ordinal)
-            .Select(path => (MetadataReference)MetadataReference.CreateFromFile(path))
+            .Select(path => MetadataReference.CreateFromFile(path))
             .Concat(plugins.SelectMany(plugin => plugin.AnalysisReferences))
             .Distinct(new SimilarReferenceComparator());
     }
