@@ -11,11 +11,11 @@ internal class SimilarReferenceComparator : IEqualityComparer<MetadataReference>
 {
     public bool Equals(MetadataReference? ref1, MetadataReference? ref2)
     {
-        return string.Equals(getFileName(ref1?.Display), getFileName(ref2?.Display),
+        return string.Equals(GetFileName(ref1?.Display), GetFileName(ref2?.Display),
             StringComparison.InvariantCultureIgnoreCase);
     }
 
-    private string? getFileName(string? path)
+    private string? GetFileName(string? path)
     {
         if (path == null)
         {
@@ -36,7 +36,7 @@ internal class SimilarReferenceComparator : IEqualityComparer<MetadataReference>
 
     public int GetHashCode(MetadataReference obj)
     {
-        string? fileName = getFileName(obj.Display);
+        string? fileName = GetFileName(obj.Display);
         return fileName == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(fileName);
     }
 }
