@@ -91,7 +91,7 @@ namespace Zendera.Priveria.Raex.App
         }
 
         /// <summary>
-        /// Converter that allows CsvHelper.TypeConversion to work with {@link LocalizableString} instances.
+        /// Converter that allows CsvHelper.TypeConversion to work with <see cref="LocalizableString"/> instances.
         /// </summary>
         private sealed class LocalizableStringConverter : JsonConverter<LocalizableString>, ITypeConverter
         {
